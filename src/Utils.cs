@@ -22,8 +22,7 @@ namespace Sylelia.AppSyncLite
             {
                 // The match includes the key, so the value is the text after its first colon with
                 // quotes removed. Only string values with no spaces around the colon are found.
-                string type = match.Value.Substring(match.Value.IndexOf(':') + 1).Replace("\"", "");
-                return type;
+                return match.Value.Substring(match.Value.IndexOf(':') + 1).Replace("\"", "");
 
             }
             else
